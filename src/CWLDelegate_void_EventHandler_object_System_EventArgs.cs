@@ -1,0 +1,25 @@
+namespace WL
+{
+    /// <summary>
+    /// Adapts a plain System.EventHandler to a WLangage procedure. The sender is passed as an
+    /// untyped object, so the WLangage side must know its actual type.
+    /// </summary>
+    public class CWLDelegate_void_EventHandler_object_System_EventArgs : WLangage.Runtime.Delegate
+    {
+        private void fWLDelegate(object p0, System.EventArgs p1)
+        {
+            using (WLangage.Runtime.Parameters lParameters = this.CreateParameters())
+            {
+                lParameters.AddParameter(p0);
+                lParameters.AddParameter(p1);
+                this.Execute(lParameters);
+            }
+        }
+
+        public override object GetDelegate()
+        {
+            System.EventHandler lDelegate = new System.EventHandler(fWLDelegate);
+            return lDelegate;
+        }
+    }
+}

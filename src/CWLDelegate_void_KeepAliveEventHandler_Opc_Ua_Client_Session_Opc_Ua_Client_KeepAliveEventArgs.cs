@@ -1,0 +1,25 @@
+namespace WL
+{
+    /// <summary>
+    /// Forwards session keep-alive notifications to a WLangage procedure, passing the session first
+    /// and its keep-alive arguments second.
+    /// </summary>
+    public class CWLDelegate_void_KeepAliveEventHandler_Opc_Ua_Client_Session_Opc_Ua_Client_KeepAliveEventArgs : WLangage.Runtime.Delegate
+    {
+        private void fWLDelegate(Opc.Ua.Client.Session p0, Opc.Ua.Client.KeepAliveEventArgs p1)
+        {
+            using (WLangage.Runtime.Parameters lParameters = this.CreateParameters())
+            {
+                lParameters.AddParameter(p0);
+                lParameters.AddParameter(p1);
+                this.Execute(lParameters);
+            }
+        }
+
+        public override object GetDelegate()
+        {
+            Opc.Ua.Client.KeepAliveEventHandler lDelegate = new Opc.Ua.Client.KeepAliveEventHandler(fWLDelegate);
+            return lDelegate;
+        }
+    }
+}
