@@ -23,8 +23,7 @@ namespace WL
 
         public override object GetDelegate()
         {
-            Opc.Ua.CertificateValidationEventHandler lDelegate = new Opc.Ua.CertificateValidationEventHandler(fWLDelegate);
-            return lDelegate;
+            return new Opc.Ua.CertificateValidationEventHandler(fWLDelegate);
         }
     }
 }

@@ -18,8 +18,7 @@ namespace WL
 
         public override object GetDelegate()
         {
-            System.EventHandler lDelegate = new System.EventHandler(fWLDelegate);
-            return lDelegate;
+            return new System.EventHandler(fWLDelegate);
         }
     }
 }

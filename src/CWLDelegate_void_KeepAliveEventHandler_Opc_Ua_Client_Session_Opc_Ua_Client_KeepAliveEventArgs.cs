@@ -18,8 +18,7 @@ namespace WL
 
         public override object GetDelegate()
         {
-            Opc.Ua.Client.KeepAliveEventHandler lDelegate = new Opc.Ua.Client.KeepAliveEventHandler(fWLDelegate);
-            return lDelegate;
+            return new Opc.Ua.Client.KeepAliveEventHandler(fWLDelegate);
         }
     }
 }

@@ -20,8 +20,7 @@ namespace WL
         {
             // A new delegate instance is created on every call, so unsubscribing needs the same
             // returned instance.
-            Opc.Ua.Client.MonitoredItemNotificationEventHandler lDelegate = new Opc.Ua.Client.MonitoredItemNotificationEventHandler(fWLDelegate);
-            return lDelegate;
+            return new Opc.Ua.Client.MonitoredItemNotificationEventHandler(fWLDelegate);
         }
     }
 }
