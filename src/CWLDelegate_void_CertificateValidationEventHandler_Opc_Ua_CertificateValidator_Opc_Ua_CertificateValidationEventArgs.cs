@@ -7,14 +7,14 @@ namespace WL
     /// </summary>
     public class CWLDelegate_void_CertificateValidationEventHandler_Opc_Ua_CertificateValidator_Opc_Ua_CertificateValidationEventArgs : WLangage.Runtime.Delegate
     {
-        private void fWLDelegate(Opc.Ua.CertificateValidator p0, Opc.Ua.CertificateValidationEventArgs p1)
+        private void fWLDelegate(Opc.Ua.CertificateValidator pSender, Opc.Ua.CertificateValidationEventArgs pEventArgs)
         {
             using (WLangage.Runtime.Parameters lParameters = this.CreateParameters())
             {
                 // Parameters are added in the .NET signature order, sender then arguments, so the
                 // WLangage procedure must declare them in that order.
-                lParameters.AddParameter(p0);
-                lParameters.AddParameter(p1);
+                lParameters.AddParameter(pSender);
+                lParameters.AddParameter(pEventArgs);
                 // The parameter block is disposed only after Execute returns, so it must not be
                 // kept past the call.
                 this.Execute(lParameters);

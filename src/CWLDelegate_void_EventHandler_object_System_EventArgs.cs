@@ -6,12 +6,12 @@ namespace WL
     /// </summary>
     public class CWLDelegate_void_EventHandler_object_System_EventArgs : WLangage.Runtime.Delegate
     {
-        private void fWLDelegate(object p0, System.EventArgs p1)
+        private void fWLDelegate(object pSender, System.EventArgs pEventArgs)
         {
             using (WLangage.Runtime.Parameters lParameters = this.CreateParameters())
             {
-                lParameters.AddParameter(p0);
-                lParameters.AddParameter(p1);
+                lParameters.AddParameter(pSender);
+                lParameters.AddParameter(pEventArgs);
                 this.Execute(lParameters);
             }
         }

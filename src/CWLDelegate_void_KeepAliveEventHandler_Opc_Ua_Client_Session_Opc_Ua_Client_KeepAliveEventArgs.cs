@@ -6,12 +6,12 @@ namespace WL
     /// </summary>
     public class CWLDelegate_void_KeepAliveEventHandler_Opc_Ua_Client_Session_Opc_Ua_Client_KeepAliveEventArgs : WLangage.Runtime.Delegate
     {
-        private void fWLDelegate(Opc.Ua.Client.Session p0, Opc.Ua.Client.KeepAliveEventArgs p1)
+        private void fWLDelegate(Opc.Ua.Client.Session pSender, Opc.Ua.Client.KeepAliveEventArgs pEventArgs)
         {
             using (WLangage.Runtime.Parameters lParameters = this.CreateParameters())
             {
-                lParameters.AddParameter(p0);
-                lParameters.AddParameter(p1);
+                lParameters.AddParameter(pSender);
+                lParameters.AddParameter(pEventArgs);
                 this.Execute(lParameters);
             }
         }

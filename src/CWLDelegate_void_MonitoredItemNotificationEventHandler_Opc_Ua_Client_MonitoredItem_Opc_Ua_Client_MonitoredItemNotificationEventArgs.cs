@@ -6,12 +6,12 @@ namespace WL
     /// </summary>
     public class CWLDelegate_void_MonitoredItemNotificationEventHandler_Opc_Ua_Client_MonitoredItem_Opc_Ua_Client_MonitoredItemNotificationEventArgs : WLangage.Runtime.Delegate
     {
-        private void fWLDelegate(Opc.Ua.Client.MonitoredItem p0, Opc.Ua.Client.MonitoredItemNotificationEventArgs p1)
+        private void fWLDelegate(Opc.Ua.Client.MonitoredItem pSender, Opc.Ua.Client.MonitoredItemNotificationEventArgs pEventArgs)
         {
             using (WLangage.Runtime.Parameters lParameters = this.CreateParameters())
             {
-                lParameters.AddParameter(p0);
-                lParameters.AddParameter(p1);
+                lParameters.AddParameter(pSender);
+                lParameters.AddParameter(pEventArgs);
                 this.Execute(lParameters);
             }
         }
